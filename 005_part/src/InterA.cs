@@ -1,0 +1,7 @@
+/// <summary>
+/// Any InterC implementer must also provide a(), since InterC extends this.
+/// </summary>
+interface InterA
+{
+	void a();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Unrelated to InterA and InterC; a class must list it separately.
+/// </summary>
+interface InterB
+{
+	void b();
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// Form with no extra behaviour; window events can be tried here.
+/// </summary>
+public class EventForm: Form{
+
+    public EventForm(){
+    }
+}

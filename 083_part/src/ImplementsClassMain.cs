@@ -1,0 +1,14 @@
+using System;
+
+class ImplementsClassMain
+{
+    public static void Main()
+    {
+        ImplementsClass clsObject = new ImplementsClass();
+        // The cast always succeeds because ImplementsClass implements IMyInterface.
+        IMyInterface itfObject = (IMyInterface)clsObject;
+
+        itfObject.IProperty = 1000;
+        Console.WriteLine("Interface의 Property : " + itfObject.IProperty);
+    }
+}

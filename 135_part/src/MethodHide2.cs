@@ -1,0 +1,24 @@
+using System;
+
+class Root
+{
+    public void Call() => Console.WriteLine("Root Call()");
+}
+class Sub : Root 
+{
+    /// <summary>
+    /// Private, so callers through LastSub still reach Root.Call.
+    /// </summary>
+    void Call() => Console.WriteLine("Sub Call()");    
+}
+class LastSub : Sub {
+}
+class MethodHide2
+{
+    public static void Main()
+    {
+        // Non-virtual call binds statically, so this prints "Root Call()".
+        var subObj = new LastSub();
+        ((Root)subObj).Call();
+    }
+}
