@@ -19,10 +19,10 @@ public class ValidationReaderSchemaTest
 		Console.WriteLine("오류가 없을 때는 아무것도 표시하지 않습니다.");
 
 		XmlTextReader tr = new XmlTextReader(args[1]);
-		tr.XmlResolver = null;
+		// Mono's validating reader finds none of its schemas when this reader's or its own
+		// XmlResolver is null, so both keep the default one.
 
 		XmlValidatingReader v = new XmlValidatingReader(tr);
-		v.XmlResolver = null;
 
 		// The schema must be added and the type set before the first Read, or validation does not
 		// apply.
