@@ -10,7 +10,7 @@ public class CxtHelloClient {
       ChannelServices.RegisterChannel(chan, false);
       // get the proxy for the remote instance
       Object obj = Activator.GetObject(typeof(CxtHello),
-         @"tcp://localhost:9009/VellelioCxtHello");
+         @"tcp://localhost:9009/BaboCxtHello");
       // create a remoting cookie
       RemotingCookie cookie = new RemotingCookie();
       cookie.Id = "csharp";

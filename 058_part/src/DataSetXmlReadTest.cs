@@ -7,7 +7,7 @@ public class DataSetXmlReadTest
 	{
 		DataSet ds = new DataSet ();
 		// Schema is read before the data so columns and types come from the schema, not inferred.
-		ds.ReadXmlSchema ("dsc.xsd");
+		ds.ReadXmlSchema ("dscSchema.xsd");
 		ds.ReadXml ("dsc.xml");
 
 		DataTable t = ds.Tables [0];

@@ -5,13 +5,13 @@ class DoWhileTest
   public static void Main()
   {
     Console.WriteLine("1~9 사이의 수를 입력하시오?");
-    // Console.Read returns one character's code, or -1 at end of input.
-    int input = Console.Read();
+    // Console.Read returns one character's code; less '0' it is the typed digit's number.
+    int input = Console.Read() - '0';
 
     while (input <= 0 || input >= 10)
     {
       Console.WriteLine("1~9 사이의 수를 입력하시오?");
-      input = Console.Read();
+      input = Console.Read() - '0';
     }
 
     Console.WriteLine("당신이 입력한 수는 {0}\n", input);

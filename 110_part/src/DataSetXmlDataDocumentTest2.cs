@@ -10,7 +10,7 @@ public class DataSetXmlDataDocumentTest2
 
         // Schema must be read before Load; XmlDataDocument rejects schema changes once data is
         // loaded.
-        data.DataSet.ReadXmlSchema("dscSchema.xml");
+        data.DataSet.ReadXmlSchema("dscSchema.xsd");
         data.Load("dsc.xml");
 
         Console.WriteLine("Display the modified XML data...");

@@ -23,7 +23,7 @@ public class DeSerializationTest
 		Top t1 = (Top)sf.Deserialize(s);
 		// 객체를 역직렬화
 		Console.WriteLine(t1.Age+", "+t1.Tel+","+t1.Addr);
-		s.Flush();
+		// SoapFormatter.Deserialize may close the stream it reads, so it is not flushed here.
 		s.Close();
 		Console.WriteLine("soapserial.dat 파일로 Top t를 직렬화");
 	}
