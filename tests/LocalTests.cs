@@ -1,12 +1,27 @@
 using System.Reflection;
 using System.Text.RegularExpressions;
 
-/// <summary>The console and typed-input parts, each checked by what it prints.</summary>
-public class ConsoleTests
+/// <summary>The parts that run on this machine alone, each checked by what it prints or writes.</summary>
+public class LocalTests
 {
     [Theory]
     [InlineData("001_part", "static값은:33333")]
     [InlineData("003_part", "String : ", "StringBuilder : ")]
+    [InlineData("004_part", "              1            김삿갓            서울시")]
+    [InlineData("GreeterExample", "Hello Library\nname:alex, age:20")]
+    [InlineData("041_part", "[DllImport Test] Messagebox test\n <Abort> [Retry] [Ignore]")]
+    [InlineData("042_part", "<xs:element name=\"addr\" type=\"xs:string\" minOccurs=\"0\" />", "<name>홍길동</name>")]
+    [InlineData("058_part", "              3            춘향이            광주시")]
+    [InlineData("073_part", "2. === Copied Successfully!!===\n3. Output.txt존재여부:True")]
+    [InlineData("090_part", "The Autobiography of Benjamin Franklin\nThe Confidence Man\nThe Gorgias")]
+    [InlineData("110_part", "Display the modified XML data...", "<id>2</id>")]
+    [InlineData("128_part", "Total price: 30.97")]
+    [InlineData("148_part", "1-861003-11-0\n0-201-63361-2\n1-861001-57-6", "<book genre=\"novel\" publicationdate=\"1967\" ISBN=\"0-201-63361-2\"><title>The Confidence Man</title>")]
+    [InlineData("162_part", "The Autobiography of Benjamin Franklin\nThe Confidence Man\nThe Gorgias")]
+    [InlineData("177_part", "The Confidence Man\nHerman\nMelville\n11.99")]
+    [InlineData("180_part", "The Gorgias\nSidas\nPlato\n9.99")]
+    [InlineData("185_part", "topserial.dat 파일로 Top t를 직렬화")]
+    [InlineData("231_part", "<bookstore>\n<book>\n<title>\nThe Autobiography of Benjamin Franklin\n<author>\n<first-name>\nBenjamin")]
     [InlineData("005_part", "InterA_a()\nInterB_b()\nInterA_a()\nInterC_c()")]
     [InlineData("008_part", "str의 길이는 : 19", "대문자로 변환 : WELCOME TO RENTATOR")]
     [InlineData("013_part", "이름없음  주소없음   0", "홍길동  서울시 중구   25")]
@@ -146,6 +161,8 @@ public class ConsoleTests
     [Theory]
     [InlineData("044_part", "A\n", "훌륭하군요~ 참 잘했어요")]
     [InlineData("044_part", "E\n", "그런 학점은 없네요")]
+    [InlineData("070_part", "5\n", "당신이 입력한 수는 5")]
+    [InlineData("070_part", "a\n5\n", "입력하시오?\n1~9 사이의 수를 입력하시오?\n당신이 입력한 수는 5")]
     [InlineData("078_part", "25\n", "20대입니다.")]
     [InlineData("093_part", "5\n", "당신이 입력한 수는 5")]
     [InlineData("093_part", "0\n7\n", "입력하시오?\n1~9 사이의 수를 입력하시오?\n당신이 입력한 수는 7")]
@@ -158,13 +175,24 @@ public class ConsoleTests
         Assert.Contains(expected, Part.Run(part, input: input));
     }
 
+    /// <summary>212 writes a Top both ways; 197 and 064 read it back.</summary>
     [Fact]
-    public void WritesXml()
+    public void Serializes()
     {
-        Part.Run("230_part");
-        string xml = File.ReadAllText(Path.Combine(Part.Bin, "test.xml"));
-        Assert.Contains("<!DOCTYPE bookstore SYSTEM \"books.dtd\"", xml);
-        Assert.Contains("<title>The Autobiography of Mark Twain</title>", xml);
+        Assert.Contains("soapserial.dat 파일로 Top t를 직렬화", Part.Run("212_part"));
+        Assert.Contains("20, 02-555-0100,Seoul Korea\nbinaryserial.dat 파일로 Top t를 직렬화\n20, 02-555-0100,Seoul Korea\nsoapserial.dat", Part.Run("197_part"));
+        Assert.Contains("binaryserial.dat 파일로 Top t를 직렬화", Part.Run("064_part"));
+    }
+
+    [Theory]
+    [InlineData("087_part", "books.html", "<td>The Confidence Man</td>")]
+    [InlineData("229_part", "mytest.xml", "<book genre=\"Mystery\" publicationdate=\"2001\" ISBN=\"56-6456-64\">")]
+    [InlineData("230_part", "test.xml", "<title>The Autobiography of Mark Twain</title>")]
+    public void Writes(string part, string file, string expected)
+    {
+        File.Delete(Path.Combine(Part.Bin, file));
+        Part.Run(part);
+        Assert.Contains(expected, File.ReadAllText(Path.Combine(Part.Bin, file)));
     }
 
     /// <summary>091's Main is empty by its author; its notes are read from the built program.</summary>
