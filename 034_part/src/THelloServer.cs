@@ -12,6 +12,7 @@ public class THelloServer
         RemotingConfiguration.RegisterWellKnownServiceType(
                                 typeof(THello),
                         "BaboTHello", WellKnownObjectMode.SingleCall);
+        System.Runtime.Remoting.Services.TrackingServices.RegisterTrackingHandler(new MyTracking());
         System.Console.WriteLine("서버를 멈추려면 Enter를 누르세요!");
         System.Console.ReadLine();
 

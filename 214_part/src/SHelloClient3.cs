@@ -8,7 +8,11 @@ using System.Runtime.Remoting.Lifetime;
 
 public class SHelloClient3 {
 	public static void Main (string[] args) {
-		TcpChannel channel = new TcpChannel ();
+		// Port 0 listens on a free port, so the server can call the sponsor back; the call hands
+		// over the lease as an ObjRef, which only the Full filter level lets the formatter read.
+		BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider ();
+		provider.TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full;
+		TcpChannel channel = new TcpChannel (new System.Collections.Hashtable { { "port", 0 } }, null, provider);
 		ChannelServices.RegisterChannel (channel, false);
 		RemotingConfiguration.RegisterActivatedClientType(typeof(SHello), "tcp://localhost:9009/");
 
