@@ -12,7 +12,7 @@ class SmtpMailTest
 			string Subject = "메일로 인사드립니다.";
 			string MailBody = "안녕하십니까? 이 메일은 프로그램에서 작성해서 보내는 메일입니다.";
 
-			SmtpClient smtp = new SmtpClient("192.168.2.21", 25);
+			SmtpClient smtp = new SmtpClient(); // host and port: mailSettings in the .exe.config
 			// Send blocks until the server accepts or rejects the message; any failure throws and
 			// skips the success message.
 			smtp.Send(FromEMail, ToEMail, Subject, MailBody);

@@ -23,7 +23,7 @@ public class SMTPMailTest2
             mm.Attachments.Add(attachment);
 
             // Smtp client declaration.
-            SmtpClient client = new SmtpClient("192.168.2.21", 25);
+            SmtpClient client = new SmtpClient(); // host and port: mailSettings in the .exe.config
 
             // Send
             client.Send(mm);            // sending....

@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Starts the stand-ins that the network, IIS and SQL Server parts talk to, all on this machine:
+# hosts entries for the two sample web hosts, nginx on port 80 and a mail server on port 25.
+# Run as root (port 80 and 25, /etc/hosts); nginx is restarted, the others left running.
+stubs=$(cd "$(dirname "$0")" && pwd)
+mkdir -p /tmp/standins
+for host in www.sample-books.example www.sample-pages.example; do
+    grep -q " $host\$" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
+done
+# Debian's own nginx service, if its package started one, gives way to this configuration.
+pkill -x nginx && sleep 1
+sed "s#STUBS#$stubs#g" "$stubs/nginx.conf" > /tmp/standins/nginx.conf
+nginx -c /tmp/standins/nginx.conf || exit 1
+if ! pgrep -f aiosmtpd >/dev/null; then
+    # Every message it receives is written out to /tmp/standins/mail.log.
+    nohup /usr/bin/python3 -u -m aiosmtpd -n -l localhost:25 > /tmp/standins/mail.log 2>&1 &
+fi
+for port in 80 25; do
+    for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+done
