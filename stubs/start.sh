@@ -1,8 +1,11 @@
 #!/usr/bin/env bash
 # Starts the stand-ins that the network, IIS and SQL Server parts talk to, all on this machine:
-# hosts entries for the two sample web hosts, nginx on port 80 and a mail server on port 25.
+# hosts entries for the two sample web hosts, nginx on port 80 as IIS and web host, mono's
+# FastCGI server with the WHello application, the IISRemote host, and a mail server on port 25.
+# The IISRemote host is built with the parts: run `dotnet build` first.
 # Run as root (port 80 and 25, /etc/hosts); nginx is restarted, the others left running.
 stubs=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$stubs")
 mkdir -p /tmp/standins
 for host in www.sample-books.example www.sample-pages.example; do
     grep -q " $host\$" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
@@ -15,6 +18,13 @@ if ! pgrep -f aiosmtpd >/dev/null; then
     # Every message it receives is written out to /tmp/standins/mail.log.
     nohup /usr/bin/python3 -u -m aiosmtpd -n -l localhost:25 > /tmp/standins/mail.log 2>&1 &
 fi
-for port in 80 25; do
+if ! pgrep -f fastcgi-mono-server4 >/dev/null; then
+    nohup fastcgi-mono-server4 --applications=/WHello:"$root/iis/WHello" --socket=tcp:127.0.0.1:9000 \
+        > /tmp/standins/fastcgi.log 2>&1 &
+fi
+if ! pgrep -f IISRemoteHost.exe >/dev/null; then
+    (cd "$root/bin/IISRemote" && nohup mono IISRemoteHost.exe > /tmp/standins/iisremote.log 2>&1 &)
+fi
+for port in 80 25 9000 8081; do
     for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 done
