@@ -6,6 +6,7 @@
 # Run as root (port 80 and 25, /etc/hosts); nginx is restarted, the others left running.
 stubs=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$stubs")
+export LANG=C.UTF-8   # the servers print Korean text into their logs
 mkdir -p /tmp/standins
 for host in www.sample-books.example www.sample-pages.example; do
     grep -q " $host\$" /etc/hosts || echo "127.0.0.1 $host" >> /etc/hosts
