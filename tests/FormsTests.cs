@@ -47,10 +47,11 @@ public class FormsTests
     public void ClickShowsMessageBox(string part, string title, int untitled)
     {
         using var form = new Part(part);
-        string window = Windows(title, title == "^$" ? 2 : 1).Last();
+        int titled = title == "^$" ? untitled : 1;
+        string window = Windows(title, titled).Last();
         Xdotool($"mousemove --window {window} 20 10 click 1");
         Answer(untitled);
-        Assert.Single(Windows(title, title == "^$" ? 2 : 1), window);
+        Assert.Single(Windows(title, titled), window);
     }
 
     /// <summary>057's button has no handler: a click shows no message box and the window stays.</summary>

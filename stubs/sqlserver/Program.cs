@@ -289,12 +289,20 @@ class Session
     static bool FixedChar(System.Data.Common.DbColumn column) =>
         column.DataTypeName == "character" || column.DataTypeName.StartsWith("character(");
 
-    /// <summary>A char(n) value padded as SQL Server pads it: to n bytes, a Hangul letter taking two.</summary>
-    static string Padded(string value, int size)
+    /// <summary>The byte size of an integer column, sent as INTN; 0 for any other type.</summary>
+    static int IntegerSize(Type type) => type == typeof(int) ? 4 : type == typeof(short) ? 2 : type == typeof(long) ? 8 : 0;
+
+    /// <summary>
+    /// A value as text; a char(n) value padded as SQL Server pads it: to n bytes, a Hangul letter
+    /// taking two.
+    /// </summary>
+    static string Text(object value, System.Data.Common.DbColumn column)
     {
-        string text = value.TrimEnd(' ');
+        string text = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+        if (!FixedChar(column)) return text;
+        text = text.TrimEnd(' ');
         int bytes = text.Sum(c => c > 0x7F ? 2 : 1);
-        return text + new string(' ', Math.Max(0, size - bytes));
+        return text + new string(' ', Math.Max(0, column.ColumnSize.Value - bytes));
     }
 
     long Rows(Tokens t, NpgsqlDataReader reader, string sql)
@@ -304,10 +312,10 @@ class Session
         foreach (var column in columns)
         {
             t.U32(0); t.U16(0x09);
-            Type type = column.DataType;
-            if (type == typeof(int) || type == typeof(short) || type == typeof(long))
+            int size = IntegerSize(column.DataType);
+            if (size > 0)
             {
-                t.U8(0x26); t.U8(type == typeof(int) ? 4 : type == typeof(short) ? 2 : 8);
+                t.U8(0x26); t.U8(size);
             }
             else
             {
@@ -324,10 +332,9 @@ class Session
             for (int i = 0; i < columns.Count; i++)
             {
                 object value = reader.GetValue(i);
-                Type type = columns[i].DataType;
-                if (type == typeof(int) || type == typeof(short) || type == typeof(long))
+                int size = IntegerSize(columns[i].DataType);
+                if (size > 0)
                 {
-                    int size = type == typeof(int) ? 4 : type == typeof(short) ? 2 : 8;
                     if (value is DBNull) { t.U8(0); continue; }
                     t.U8(size);
                     long n = Convert.ToInt64(value);
@@ -336,9 +343,7 @@ class Session
                 else if (value is DBNull) t.U16(0xFFFF);
                 else
                 {
-                    string text = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
-                    if (FixedChar(columns[i])) text = Padded(text, columns[i].ColumnSize.Value);
-                    byte[] bytes = Encoding.Unicode.GetBytes(text);
+                    byte[] bytes = Encoding.Unicode.GetBytes(Text(value, columns[i]));
                     t.U16(bytes.Length); t.Bytes(bytes);
                 }
             }
@@ -359,9 +364,7 @@ class Session
             {
                 if (reader.IsDBNull(i)) continue;
                 string name = Spelled(reader.GetName(i), sql);
-                string text = Convert.ToString(reader.GetValue(i), System.Globalization.CultureInfo.InvariantCulture);
-                if (FixedChar(columns[i])) text = Padded(text, columns[i].ColumnSize.Value);
-                xml.Append($"<{name}>{SecurityElement.Escape(text)}</{name}>");
+                xml.Append($"<{name}>{SecurityElement.Escape(Text(reader.GetValue(i), columns[i]))}</{name}>");
             }
             xml.Append("</").Append(table).Append('>');
         }
