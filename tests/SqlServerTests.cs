@@ -1,4 +1,6 @@
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
@@ -6,7 +8,7 @@ using Xunit.Sdk;
 public class ReaderOrder : ITestCaseOrderer
 {
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase =>
-        testCases.OrderBy(c => Array.IndexOf(SqlServerTests.Parts, c.TestMethodArguments[0]));
+        testCases.OrderBy(c => Array.IndexOf(SqlServerTests.Parts, c.TestMethodArguments?[0]));
 }
 
 /// <summary>
@@ -44,5 +46,25 @@ public class SqlServerTests
             Assert.DoesNotContain("10|Tommy", Part.Run("161_part"));
         if (part == "089_part")
             Assert.Contains("<addr>NewYork                                 </addr>", File.ReadAllText(Path.Combine(Part.Bin, "dsc.xml")));
+    }
+
+    /// <summary>The parts connect where the northwind connection string of their .exe.config points.</summary>
+    [Fact]
+    public void ConnectsWhereItsConfigSays()
+    {
+        string config = Path.Combine(Part.Bin, "161_part.exe.config"), saved = File.ReadAllText(config);
+        var server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        try
+        {
+            File.WriteAllText(config, saved.Replace("Server=localhost;", $"Server=127.0.0.1,{((IPEndPoint)server.LocalEndpoint).Port};"));
+            using var part = new Part("161_part");
+            Assert.True(server.Server.Poll(30_000_000, SelectMode.SelectRead), part.Output);
+        }
+        finally
+        {
+            server.Stop();
+            File.WriteAllText(config, saved);
+        }
     }
 }

@@ -7,9 +7,7 @@ public class CommandParamTest
   public static void Main()
   {
     string connString=
-      "Server=localhost;" 
-      + "user id=sa;" 
-      + "password=;database=northwind";
+      System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
 
     // No column list, so the three parameters must match the Address table's column order and
     // count.

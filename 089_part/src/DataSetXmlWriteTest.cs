@@ -4,7 +4,7 @@ public class DataSetXmlWriteTest
 {
 	public static void Main()
 	{
-    string connStr = "Server=localhost;user id=sa;password=;database=northwind";
+    string connStr = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
 		System.Data.SqlClient.SqlConnection conn;
 		conn = new System.Data.SqlClient.SqlConnection(connStr);
 		conn.Open();

@@ -7,7 +7,7 @@ public class TransactionTest
     {
         // DB Connection 및 기타 변수 선언
         string connStr = 
-            @"Server=localhost;user id=sa;password=;database=northwind";
+            System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
         SqlConnection conn = null;
         SqlTransaction sqlTran = null;
         SqlCommand comm1 = null;

@@ -9,7 +9,7 @@ public class DataSetXmlDataDocumentTest {
 
 	public static void Main ( ) {
 
-		string connectionString = "Server=localhost;user id=sa;password=;database=northwind";
+		string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
 		string commandString = "select  * from Address";
 
 		SqlConnection conn = new SqlConnection (connectionString);

@@ -1,6 +1,6 @@
 public class CommandReader {
     public static void Main() {
-        string connectionString = "Server=localhost;user id=sa;password=;database=northwind";
+        string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
         string sql = "select * from Address";
         System.Data.SqlClient.SqlConnection SQLConnection = new System.Data.SqlClient.SqlConnection(connectionString);
         SQLConnection.Open();

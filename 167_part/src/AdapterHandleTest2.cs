@@ -6,7 +6,7 @@ public class AdapterHandleTest2
 {
     public static void Main(string[] args)
     {
-        string connStr = "Server=localhost;user id=sa;password=;database=northwind";
+        string connStr = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
         SqlConnection conn = new SqlConnection (connStr);
         conn.Open ();
 		string cmdStr = "select  * from Address";

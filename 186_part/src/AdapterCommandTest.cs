@@ -6,7 +6,7 @@ public class AdapterCommandTest
 {
 	public static void Main(string[] args)
 	{
-		string connectString="Server=localhost;user id=sa;password=;database=northwind";
+		string connectString=System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
 		SqlConnection conn=new SqlConnection(connectString);
 		conn.Open(); // 연결 열기
 

@@ -7,7 +7,7 @@ public class AdapterHandleTest
 	public static void Main()
 	{
 		string ConnectString = 
-			"Server=localhost;user id=sa;password=;database=northwind";
+			System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
 		string SQLString = "select  * from Address" ;
 
 		Console.WriteLine("1. Connenction 생성과 Open");

@@ -4,7 +4,7 @@ class CommandNonQueryTest
 {
     public static void Main()
     {
-        string conStr = "Server=localhost;user id=sa;password=;database=northwind";
+        string conStr = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
         string sqlStr1 = "create table Address ( id int, name char(20), addr char(40))";
         // Names are char(20), cities char(40); values longer than that are rejected.
         string sqlStr2 = "Insert into Address values (1, '김삿갓', '서울시')";

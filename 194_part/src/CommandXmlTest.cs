@@ -6,7 +6,7 @@ class CommandXmlTest
 {
     public static void Main ()
     {
-        string connectionString = "Server=localhost;" + "user id=sa;" + "password=;" + "database=northwind";
+        string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
         string commandString = "select * from Address FOR XML AUTO, ELEMENTS";
         SqlConnection cnn = new SqlConnection (connectionString);
 

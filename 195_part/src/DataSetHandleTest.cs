@@ -6,7 +6,7 @@ public class DataSetHandleTest
 {
     public static void Main()
     {
-        string constr = "Server=localhost;user id=sa;password=;database=northwind";
+        string constr = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
         string sqlcmd = "select  * from Address";
         SqlConnection con = new SqlConnection(constr);
         con.Open();

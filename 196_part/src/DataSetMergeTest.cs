@@ -10,7 +10,7 @@ public class DataSetMergeTest
        /// Copy takes both the schema and the rows, so ds3 keeps both tables.
        /// </summary>
        public static void Main() {
-	string strConnection = "Server=localhost;user id=sa;password=;database=northwind";
+	string strConnection = System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
    	SqlConnection sqlConnection = new SqlConnection( strConnection );
         	sqlConnection.Open();
 		SqlDataAdapter ada = new SqlDataAdapter();

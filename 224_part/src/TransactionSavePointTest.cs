@@ -5,7 +5,7 @@ public class TransactionSavePointTest
 {
 	public static void Main()
 	{	
-        string strConn="Server=localhost;user id=sa;password=;database=northwind";
+        string strConn=System.Configuration.ConfigurationManager.ConnectionStrings["northwind"].ConnectionString;
 		
         SqlTransaction sqlTran;
 
