@@ -37,7 +37,13 @@ public class SqlServerTests
     public void RunsInOrder(string part, params string[] expected)
     {
         if (part == "193_part")
+        {
             Process.Start("psql", "-q -d northwind -c \"DROP TABLE IF EXISTS Address\"").WaitForExit();
+            // Run before the table exists, 224's first insert fails and it rolls back to its first save point.
+            string early = Part.Run("224_part");
+            Assert.DoesNotContain("Exception", early);
+            Assert.Contains("4. Transaction 중의 작업 SavePointPosition으로 Rollback\n5. Transaction 중의 작업 Commit\n6. Connection Close", early);
+        }
         string output = Part.Run(part);
         Assert.DoesNotContain("Exception", output);
         foreach (string text in expected)

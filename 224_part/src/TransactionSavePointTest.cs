@@ -31,13 +31,16 @@ public class TransactionSavePointTest
 		cmdUpdate.Transaction = sqlTran;
 		cmdDelete.Transaction = sqlTran;
 
+		// Set first as well, so that a failure before the later Save still has a save point to roll
+		// back to, and the commit below then commits nothing.
+		sqlTran.Save("SavePointPosition");
 		try
 		{
 			Console.WriteLine("3. 작업 수행");
 			cmdInsert.ExecuteNonQuery();
 			cmdUpdate.ExecuteNonQuery();
-			// The save point marks the state after the first two inserts; a failure in the next
-			// insert can undo back to here without losing them.
+			// The save point, set again under the same name, marks the state after the first two
+			// inserts; a failure in the next insert can undo back to here without losing them.
 			sqlTran.Save("SavePointPosition");
 			cmdDelete.ExecuteNonQuery();
 		}
