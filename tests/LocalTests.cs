@@ -223,10 +223,12 @@ public class LocalTests
     [InlineData("226_part", "<book xmlns='schema.xsd'><price>cheap</price></book>", false)]
     [InlineData("227_part", "<book xmlns='schema.xsd'><price>9.99</price></book>", true)]
     [InlineData("227_part", "<book xmlns='schema.xsd'><price>cheap</price></book>", false)]
-    public void Validates(string part, string document, bool valid)
+    [InlineData("226_part", "<book><price>cheap</price></book>", false, true)]
+    [InlineData("227_part", "<book><price>cheap</price></book>", false, true)]
+    public void Validates(string part, string document, bool valid, bool noTargetNamespace = false)
     {
         string folder = Directory.CreateTempSubdirectory().FullName;
-        File.WriteAllText(Path.Combine(folder, "schema.xsd"), Schema);
+        File.WriteAllText(Path.Combine(folder, "schema.xsd"), noTargetNamespace ? Schema.Replace(" targetNamespace='schema.xsd'", "") : Schema);
         File.WriteAllText(Path.Combine(folder, "book.xml"), document);
         string args = part == "026_part" ? "" : Path.Combine(folder, "schema.xsd") + " ";
         string output = Part.Run(part, args + Path.Combine(folder, "book.xml"));

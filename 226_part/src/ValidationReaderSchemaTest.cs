@@ -13,7 +13,8 @@ public class ValidationReaderSchemaTest
 		// A null resolver stops external DTDs and includes from being fetched while the schema
 		// loads.
 		sr.XmlResolver = null;
-		myschema.Add("schema.xsd", sr);
+		// null takes the target namespace the schema itself declares.
+		myschema.Add(null, sr);
 
 		Console.WriteLine("Schema 파일의 유효성을 검사 시작");
 		Console.WriteLine("오류가 없을 때는 아무것도 표시하지 않습니다.");

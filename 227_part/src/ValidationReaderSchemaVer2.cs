@@ -4,9 +4,9 @@ using System.Xml.Schema;
 public class ValidationReaderSchemaVer2 { 
   public static void Main(string[] args) {
     XmlSchemaSet schemaSet = new XmlSchemaSet();
-    // The first argument is the schema file path; the string passed with it becomes that schema's
-    // target namespace.
-    schemaSet.Add("schema.xsd", args[0]);
+    // The first argument is the schema file path; null takes the target namespace the schema
+    // itself declares.
+    schemaSet.Add(null, args[0]);
     XmlReaderSettings readerSettings = new XmlReaderSettings();
     readerSettings.ValidationType = ValidationType.Schema;
     readerSettings.Schemas = schemaSet;
@@ -15,6 +15,7 @@ public class ValidationReaderSchemaVer2 {
     // end; events go to VEHandler instead of throwing.
     XmlReader reader = XmlReader.Create(args[1], readerSettings);
     while (reader.Read()); 
+    reader.Close();
   }
   public static void VEHandler(Object sender, 
                                ValidationEventArgs args) { 
