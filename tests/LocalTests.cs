@@ -163,6 +163,7 @@ public class LocalTests
     [InlineData("044_part", "E\n", "그런 학점은 없네요")]
     [InlineData("070_part", "5\n", "당신이 입력한 수는 5")]
     [InlineData("070_part", "a\n5\n", "입력하시오?\n1~9 사이의 수를 입력하시오?\n당신이 입력한 수는 5")]
+    [InlineData("070_part", "", "1~9 사이의 수를 입력하시오?")]
     [InlineData("078_part", "25\n", "20대입니다.")]
     [InlineData("093_part", "5\n", "당신이 입력한 수는 5")]
     [InlineData("093_part", "0\n7\n", "입력하시오?\n1~9 사이의 수를 입력하시오?\n당신이 입력한 수는 7")]

@@ -95,7 +95,7 @@ public class NetworkTests
     [InlineData("179_part", "localhost", "호스트 이름 : localhost\nIP Address : \n[0] = 127.0.0.1")]
     [InlineData("198_part", "127.0.0.1", "Host Name : localhost\n현재의 호스트에는 별칭이 존재하지 않습니다.")]
     [InlineData("204_part", "127.0.0.1", "IP Address : 127.0.0.1\nHost Name : localhost")]
-    [InlineData("204_part", "localhost", "System.FormatException: An invalid IP address was specified.")]
+    [InlineData("204_part", "localhost", "IP Address : 127.0.0.1\nHost Name : localhost")]
     public void LooksUpNames(string part, string input, string expected)
     {
         Assert.Contains(expected, Part.Run(part, input: input + "\n"));

@@ -10,6 +10,7 @@ class DoWhileTest
 
     while (input <= 0 || input >= 10)
     {
+      if (input == -1 - '0') return; // end of input: no digit will come
       Console.WriteLine("1~9 사이의 수를 입력하시오?");
       input = Console.Read() - '0';
     }

@@ -6,9 +6,8 @@ public static void Main() {
 Console.Write("호스트 이름을 입력하세요? ");
 string HostName = Console.ReadLine();
 
-// Parse expects an IP address literal, not a name; input like a host name throws FormatException
-// before any lookup.
-IPAddress iObj = IPAddress.Parse(HostName);
+// A host name is looked up and its first address taken; an IP address literal stands for itself.
+IPAddress iObj = Dns.GetHostAddresses(HostName)[0];
 IPHostEntry er = Dns.GetHostEntry(iObj);
 Console.WriteLine("IP Address : " + iObj);
 Console.WriteLine("Host Name : " + er.HostName);
