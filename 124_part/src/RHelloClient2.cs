@@ -5,7 +5,8 @@ public class RHelloClient2
 {
 	public static int Main(string[] args)
 	{
-	    // Returns a remote proxy only if remoting config registered RHello beforehand.
+	    // RHello is a proxy class: its constructor connects it to the remote object, so the call
+	    // below goes to the server without any remoting configuration here.
 	    RHello hello = new RHello();
 	    Console.WriteLine(hello.SayHello("홍길동"));
 	    return 0;

@@ -19,8 +19,7 @@ public class SHelloClient3 {
 		SHello obj = new SHello ();
 
 		// The lease belongs to the server-side object; the sponsor is called back over the channel
-		// when the lease expires, so the channel registered without a port must still accept those
-		// callbacks.
+		// when the lease expires, so the channel registered above must listen for those callbacks.
 		ILease lease = (ILease)RemotingServices.GetLifetimeService(obj);
 		MySponsor sponsor = new MySponsor();
 		lease.Register(sponsor);
