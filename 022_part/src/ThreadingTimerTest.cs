@@ -14,6 +14,7 @@ public class ThreadingTimerTest
     // Timer stops when Main returns, since pool threads are background threads.
     Thread.Sleep(1000 * 10); //메인 스레드를 10초간 쉬게 만듭니다.
     Console.WriteLine("\nMain 종료, Timer도 함께 종료!!!");
+    GC.KeepAlive(timer); // keeps the timer reachable until here, so a collection cannot stop it
   }
 }
 //new Timer (TimerCallback, Object, dueTime, period)

@@ -14,9 +14,10 @@ namespace org.rentator {
       remove{lock(this) changed -= value;}
     }
     public void Check(string msg){
-      // Null means no subscribers, so nothing is raised.
-      if(changed != null)
-        changed(this, new MyArgs(msg));
+      // Null means no subscribers, so nothing is raised; the copy cannot turn null after the check.
+      Handler handler = changed;
+      if(handler != null)
+        handler(this, new MyArgs(msg));
     }
   }
 }

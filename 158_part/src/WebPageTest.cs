@@ -23,6 +23,7 @@ System.Text.Encoding.Default);
             System.Console.WriteLine(wc, 0, count);
         }
         while(count>0);
+        rs.Close(); // closes the response stream too, which releases the connection
 
     }
 }

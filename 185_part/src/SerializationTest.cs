@@ -10,9 +10,8 @@ public class SerializationTest {
         t.Tel = "02-000-0000";
         t.Addr = "Seoul Korea";
 
-        // OpenOrCreate keeps an existing file's length, so bytes past the newly written record
-        // remain from earlier runs.
-        FileStream fs = new FileStream("topserial.dat", FileMode.OpenOrCreate);
+        // Create empties an existing file, so no bytes of an earlier, longer record remain.
+        FileStream fs = new FileStream("topserial.dat", FileMode.Create);
 
         // 이진 형식 포매터 객체를 설정
         BinaryFormatter bf = new BinaryFormatter();

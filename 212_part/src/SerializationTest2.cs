@@ -11,7 +11,7 @@ public class SerializationTest2{
 		t.Addr = "Seoul Korea";
 
 		//이진
-		FileStream f = new FileStream("binaryserial.dat", FileMode.OpenOrCreate);
+		FileStream f = new FileStream("binaryserial.dat", FileMode.Create);
 		BinaryFormatter ob = new BinaryFormatter();
 		// Top and its field types must be marked Serializable, or this call throws
 		// SerializationException.
@@ -22,7 +22,7 @@ public class SerializationTest2{
 		Console.WriteLine("binaryserial.dat 파일로 Top t를 직렬화");
 
 		//soap xml
-		f = new FileStream("soapserial.dat", FileMode.OpenOrCreate);
+		f = new FileStream("soapserial.dat", FileMode.Create);
 		SoapFormatter sp = new SoapFormatter();
 		sp.Serialize(f, t);
 		f.Flush();

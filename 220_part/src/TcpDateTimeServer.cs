@@ -37,8 +37,8 @@ public class TcpDateTimeServer{
 	
 			}catch(Exception e){
 				Console.WriteLine(e.ToString());
-				// Any send failure ends the loop, so one failed client stops the whole server.
-				break;
+				// A send failure drops only this client; the server goes on to the next one.
+				client.Close();
 			}
 		}
 		//Server중지함

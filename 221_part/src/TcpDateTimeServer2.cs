@@ -28,8 +28,8 @@ public class TcpDateTimeServer2 {
             } catch (Exception e) {
 
                 Console.WriteLine(e.ToString());
-                // Any send failure ends the accept loop and stops the listener.
-                break;
+                // A send failure drops only this client; the server goes on to the next one.
+                socket.Close();
             }
 
         }
