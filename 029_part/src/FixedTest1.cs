@@ -15,7 +15,7 @@ class FixedTest1
 
     public static void Main()
     {
-        byte[] source = {5, 6, 4, 6, 3, 4, (byte)100};
+        byte[] source = {5, 6, 4, 6, 3, 4, 100};
         byte[] target = new byte[7];
 
         ArrayCopy(source, target);

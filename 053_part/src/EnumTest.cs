@@ -16,8 +16,8 @@ internal class EnumTest
     public static void Main()
                 {
                         // Enum values default to 0 through 6 in declaration order, so the loop
-                        // prints six=5; seven stays inclusive via the cast comparison.
-                        for (Numbers i = Numbers.one; (int)i <= (int)Numbers.seven; i++)
+                        // prints one=0 through seven=6.
+                        for (Numbers i = Numbers.one; i <= Numbers.seven; i++)
                                 Console.Write(i + "=" + (int)i + "\t");
                 }
 }

@@ -5,7 +5,7 @@ class CheckedOverflow3
     {
         System.Console.WriteLine("1. 프로그램 시작");
 
-        byte a = (byte)255, b = (byte)2;
+        byte a = 255, b = 2;
         int c = 0;
 
         try {

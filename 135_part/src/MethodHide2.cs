@@ -17,8 +17,8 @@ class MethodHide2
 {
     public static void Main()
     {
-        // Non-virtual call binds statically, so this prints "Root Call()".
+        // Sub's Call is private, so from here the call binds to Root.Call and prints "Root Call()".
         var subObj = new LastSub();
-        ((Root)subObj).Call();
+        subObj.Call();
     }
 }

@@ -14,7 +14,7 @@ internal class SimpleVirtual : Base
         SimpleVirtual p = new SimpleVirtual();
         p.MethodA();
 
-        Base b = (Base)p;
+        Base b = p;
         // Dispatch uses the runtime type, so this prints "SimpleVirtual Method()" again, not the
         // base text.
         b.MethodA();

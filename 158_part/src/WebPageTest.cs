@@ -3,7 +3,7 @@ public class WebPageTest
     public static void Main()
     {
 
-        int nc = (int)1024;
+        int nc = 1024;
         char[] wc = new char[nc];
 
         System.Net.WebRequest wp = System.Net.WebRequest.Create("http://www.sample-pages.example");
@@ -18,7 +18,7 @@ System.Text.Encoding.Default);
         {
             // Read returns 0 only at end of stream, and a block may hold fewer than 1,024
             // characters.
-            count=rs.Read(wc,(int)0,nc);
+            count=rs.Read(wc,0,nc);
             // WriteLine adds a newline after every block, so breaks can fall mid-line.
             System.Console.WriteLine(wc, 0, count);
         }
