@@ -7,7 +7,6 @@ internal class StaticConst
 
     static StaticConst()
     {
-        StaticConst.sInt = 0;
         StaticConst.sInt = 10;
         System.Console.Write("sInt=" + StaticConst.sInt + " : static생성자!!!");
     }

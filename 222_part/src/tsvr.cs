@@ -66,10 +66,10 @@ public class SerialSample
 
 public class MyTracking:ITrackingHandler
 {
-   public void MarshaledObject(object obj, ObjRef @or)
+   public void MarshaledObject(object obj, ObjRef or)
    {
-      Console.WriteLine("Marshaled URI="+@or.URI);
-      Console.WriteLine("Marshaled Type="+@or.TypeInfo.TypeName);
+      Console.WriteLine("Marshaled URI="+or.URI);
+      Console.WriteLine("Marshaled Type="+or.TypeInfo.TypeName);
       Console.WriteLine("Marshaled Time="+DateTime.Now.TimeOfDay);
    }
 
@@ -79,10 +79,10 @@ public class MyTracking:ITrackingHandler
       Console.WriteLine("Disconnected Time="+DateTime.Now.TimeOfDay);
    }
 
-   public void UnmarshaledObject(object obj, System.Runtime.Remoting.ObjRef @or)
+   public void UnmarshaledObject(object obj, System.Runtime.Remoting.ObjRef or)
    {
-      Console.WriteLine("UnMarshaled  URI ="+@or.URI);
-      Console.WriteLine("UnMarshaled  Type="+@or.TypeInfo.TypeName);
+      Console.WriteLine("UnMarshaled  URI ="+or.URI);
+      Console.WriteLine("UnMarshaled  Type="+or.TypeInfo.TypeName);
       Console.WriteLine("UnMarshaled Time="+DateTime.Now.TimeOfDay);
    }
 }

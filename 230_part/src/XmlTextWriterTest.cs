@@ -4,7 +4,7 @@ public class XmlTextWriterTest {
     public static void Main() {
         // A null encoding writes UTF-8, and the XML declaration then carries no encoding
         // attribute.
-        XmlTextWriter xtw=new XmlTextWriter("test.xml", null);;
+        XmlTextWriter xtw=new XmlTextWriter("test.xml", null);
         xtw.Formatting = Formatting.Indented;
         xtw.WriteStartDocument();
         // The document type must come before the root element; writing it after WriteStartElement
