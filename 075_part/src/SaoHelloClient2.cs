@@ -11,11 +11,11 @@ public class SaoHelloClient2
         
         ChannelServices.RegisterChannel(channel);
         
-        WellKnownClientTypeEntry typeet 
+        WellKnownClientTypeEntry typeEntry 
           = new WellKnownClientTypeEntry(Type.GetType("SaoHello, SaoHello"),"tcp://localhost:9009/BaboSaoHello");
         
         // Must run before new SaoHello().
-        RemotingConfiguration.RegisterWellKnownClientType(typeet);                
+        RemotingConfiguration.RegisterWellKnownClientType(typeEntry);                
         
         // Because the type is registered as well-known, this new creates a proxy to the remote
         // object at port 9009, not a local instance.
